@@ -5,7 +5,7 @@ using UnityEngine;
 /// fields stay null until a track initializer runs. Each initializer replaces them outright, so
 /// code that kept a reference to an earlier array or spline still holds the old one.
 /// </summary>
-public static class staticVars
+public static partial class staticVars
 {
 	
 

@@ -1,5 +1,3 @@
-using com.brainfreezegames.libuniswf;
-using P31RestKit;
 using UnityEngine;
 
 public static partial class staticVars

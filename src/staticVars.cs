@@ -2,13 +2,8 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using pumpkin.display;
-using LantaVik.Installer_Controller;
-using pumpkin;
 using pumpkin.text;
 using pumpkin.events;
-using pumpkin.filters;
-using pumpkin.geom;
-using pumpkin.printing;
 
 public static partial class staticVars{
 	#region VARIABLES_VELOCIDADES
@@ -31,8 +26,6 @@ public static partial class staticVars{
 	public static int touchDer;
 	public static int touchFrenoIzq;
 	public static int touchFrenoDer;
-	public static Vector3[] pista01p;
-	public static GoSpline path;
 	public static TextField scoreMC;
 	#endregion
 	#region CONTROL_AUTO_POLICIA
