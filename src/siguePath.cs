@@ -242,7 +242,7 @@ public class siguePath : MonoBehaviour
 			// Slow motion for the final crash; cambiaScale restores timeScale to 1 when the 0.18 s
 			// tween ends. That tween runs in scaled time, so the restore comes later in real time.
 			Time.timeScale=0.05f;
-			staticVars.carControl.controlaCamara(2,llegada);
+			staticVars.carControlClase.controlaCamara(2,llegada);
 			float vueltas=-270f;
 			Vector3 rotar=new Vector3(carroseriaPivote.localEulerAngles.x,vueltas,carroseriaPivote.localEulerAngles.z);
 			Go.to( carroseriaPivote, 0.8f,  new GoTweenConfig().localRotation(rotar, true).setEaseType( GoEaseType.SineOut).setIterations(1,GoLoopType.PingPong));
