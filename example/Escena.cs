@@ -223,14 +223,15 @@ public class Escena
 	{
 		StringBuilder linea = new StringBuilder();
 		Vector3 pos = policia.transform.position;
-		linea.AppendFormat(CultureInfo.InvariantCulture, "t={0:F1} vel={1:F1} pos={2} yaw={3:F0} flag={4} drift={5} |",
-			segundo, policia.velActual, pos, policia.transform.rotation.eulerAngles.y, staticVars.persecucionFlag, staticVars.enDerrape ? "yes" : "no");
+		linea.AppendFormat(CultureInfo.InvariantCulture, "t={0:F1} vel={1:F1} pos={2} yaw={3:F0} flag={4} drift={5} skid={6} shake={7} |",
+			segundo, policia.velActual, pos, policia.transform.rotation.eulerAngles.y, staticVars.persecucionFlag, staticVars.enDerrape ? "yes" : "no",
+			sonidos.skidSound.isPlaying ? "on" : "off", camara.Shaking ? "yes" : "no");
 		for (int i = 0; i < staticVars.idAuto; i++)
 		{
 			linea.AppendFormat(CultureInfo.InvariantCulture, " {0}:{1:F4}/{2}/{3}", i, staticVars.porcentajeAutos[i],
 				staticVars.carrilAutos[i], staticVars.muerteAutos[i] ? "dead" : "alive");
 		}
-		linea.AppendFormat(CultureInfo.InvariantCulture, " | energy={0:F2}", staticVars.barraEnergiaMC.scaleY);
+		linea.AppendFormat(CultureInfo.InvariantCulture, " | energy={0:F2} marker={1:F0}", staticVars.barraEnergiaMC.scaleY, staticVars.autoMaloMC.x);
 		return linea.ToString();
 	}
 

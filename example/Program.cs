@@ -64,7 +64,7 @@ static class Program
 				Console.WriteLine(escena.Estado((frame + 1) / (float)FramesPorSegundo));
 			}
 		}
-		Console.WriteLine("HUD: " + escena.TextoHud());
+		Console.WriteLine("HUD: " + escena.TextoHud() + " | energy clip: " + (staticVars.energiaMC.currentLabel ?? "frame " + staticVars.energiaMC.currentFrame));
 		Console.WriteLine("race: " + escena.Resultado());
 		return 0;
 	}
