@@ -90,9 +90,6 @@ public class Escena
 		policia.pRuedaRight = Hijo<TrailRenderer>(auto, "pRuedaRight");
 		policia.pRuedaFLeft = Hijo<TrailRenderer>(auto, "pRuedaFLeft");
 		policia.pRuedaFRight = Hijo<TrailRenderer>(auto, "pRuedaFRight");
-		policia.animacionSirena = Hijo<Animation>(policia.carroseria, "sirena");
-		policia.meshSirena = policia.animacionSirena.gameObject.AddComponent<MeshRenderer>();
-		policia.sonidoSirena = policia.animacionSirena.gameObject.AddComponent<AudioSource>();
 		policia.lucesAutoDelanteras = Hijo<MeshRenderer>(policia.carroseria, "lucesDelanteras");
 		policia.luzFreno = Hijo<MeshRenderer>(policia.carroseria, "luzFreno");
 		policia.luzFreno.enabled = false;
