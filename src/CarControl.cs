@@ -562,6 +562,7 @@ public class CarControl : MonoBehaviour {
 		// Constant downward push of one third of a unit per second keeps the car on the ground.
 		// Forward speed is divided by 1.3.
 		transform.Translate(0,-staticVars.deltaTime/3f, velActual*staticVars.deltaTime/1.3f);
+		staticVars.porcentajeActual += velActual*staticVars.deltaTime/1.3f/staticVars.largoPistas[staticVars.currentLevel-1];
 		if((staticVars.enInicio ||staticVars.persecucionFlag>=staticVars.conduccionVal)){
 			cameraAmbiente.transform.position = transform.position;
 		}

@@ -137,7 +137,8 @@ public class JobTests : Carrera
 	[Fact]
 	public void TrafficCarFollowsTheTrackDiesWhenHitAndComesBackAheadOfThePlayer()
 	{
-		Frames(60);
+		Vector3 salida = escena.policia.transform.position;
+		Frames(600);
 		siguePath auto = escena.autos[1];
 		Assert.True(staticVars.porcentajeAutos[1] > 0.008f / FactorPista);
 		Assert.Equal(0f, (auto.transform.position - staticVars.path.getPointOnPath(staticVars.porcentajeAutos[1])).magnitude, 2);
@@ -146,9 +147,12 @@ public class JobTests : Carrera
 		Frames(30);
 		Assert.Same(auto.materialT, auto.carroseria.renderer.material);
 		Assert.True(auto.materialT.color.a < 1f);
-		staticVars.porcentajeActual = 0.3f;
 		Hasta(() => !staticVars.muerteAutos[1], 3f);
-		Assert.Equal(0.3f + 0.008f / FactorPista, staticVars.porcentajeAutos[1], 4);
+		// The car only yaws, so the ground distance is what it drove.
+		Vector3 recorrido = escena.policia.transform.position - salida;
+		recorrido.y = 0f;
+		Assert.Equal(recorrido.magnitude / staticVars.largoPistas[0], staticVars.porcentajeActual, 5);
+		Assert.Equal(staticVars.porcentajeActual + 0.008f / FactorPista, staticVars.porcentajeAutos[1], 4);
 		Assert.Same(auto.materialN, auto.carroseria.renderer.material);
 		Assert.Equal(1f, auto.materialT.color.a);
 		Assert.True(auto.carroseria.renderer.enabled);
