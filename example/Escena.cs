@@ -215,14 +215,14 @@ public class Escena
 		return float.Parse(texto, CultureInfo.InvariantCulture);
 	}
 
-	/// <summary>One line: time, speed, position and yaw, persecucionFlag, drift, each car's progress, lane and state, and the rival's energy bar.</summary>
+	/// <summary>One line: time, speed, position and yaw, persecucionFlag, drift, the player's progress, each car's progress, lane and state, and the rival's energy bar.</summary>
 	public string Estado(float segundo)
 	{
 		StringBuilder linea = new StringBuilder();
 		Vector3 pos = policia.transform.position;
-		linea.AppendFormat(CultureInfo.InvariantCulture, "t={0:F1} vel={1:F1} pos={2} yaw={3:F0} flag={4} drift={5} skid={6} shake={7} |",
+		linea.AppendFormat(CultureInfo.InvariantCulture, "t={0:F1} vel={1:F1} pos={2} yaw={3:F0} flag={4} drift={5} skid={6} shake={7} | progress={8:F4} |",
 			segundo, policia.velActual, pos, policia.transform.rotation.eulerAngles.y, staticVars.persecucionFlag, staticVars.enDerrape ? "yes" : "no",
-			sonidos.skidSound.isPlaying ? "on" : "off", camara.Shaking ? "yes" : "no");
+			sonidos.skidSound.isPlaying ? "on" : "off", camara.Shaking ? "yes" : "no", staticVars.porcentajeActual);
 		for (int i = 0; i < staticVars.idAuto; i++)
 		{
 			linea.AppendFormat(CultureInfo.InvariantCulture, " {0}:{1:F4}/{2}/{3}", i, staticVars.porcentajeAutos[i],
