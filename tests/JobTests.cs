@@ -24,7 +24,8 @@ public class JobTests : Carrera
 			largo += (staticVars.pista01p[i] - staticVars.pista01p[i - 1]).magnitude;
 		}
 		Assert.InRange(largo, staticVars.largoPistas[nivel - 1] * 0.99f, staticVars.largoPistas[nivel - 1] * 1.01f);
-		Assert.InRange((staticVars.path.getPointOnPath(0f) - staticVars.pista01p[0]).magnitude, 0f, 0.01f);
+		// The curve's first and last points only shape its ends.
+		Assert.InRange((staticVars.path.getPointOnPath(0f) - staticVars.pista01p[1]).magnitude, 0f, 0.01f);
 		Frames(1);
 		Assert.Equal(4, staticVars.totalAutos);
 		Assert.Equal(staticVars.totalAutos, staticVars.idAuto);
@@ -170,7 +171,14 @@ public class JobTests : Carrera
 		{
 			escena.Aplicar(new[] { "crash", "0", tipos[i].ToString() });
 			Assert.Equal(barra[i], staticVars.barraEnergiaMC.scaleY, 3);
-			Frames(240);
+			// The crash slide starts where the rival is and ends where its progress puts it.
+			Vector3 antes = escena.autos[0].transform.position;
+			for (int frame = 0; frame < 240; frame++)
+			{
+				Frames(1);
+				Assert.InRange((escena.autos[0].transform.position - antes).magnitude, 0f, 3f);
+				antes = escena.autos[0].transform.position;
+			}
 		}
 		escena.Aplicar(new[] { "crash", "0", "6" });
 		Assert.Equal(0f, staticVars.barraEnergiaMC.scaleY);
