@@ -159,12 +159,11 @@ public class CarControl : MonoBehaviour {
 			staticVars.velVector.y=0;
 			enChoqueBorde=false;
 			staticVars.enChoque=false;
-			// Only "izq" and "der" switch the sparks off here. The "espIzq" and "espDer" sides
-			// turned on in Update are not matched here.
-			if(staticVars.lado=="izq"){
+			// Switches off the sparks that Update turned on for the side of the crash.
+			if(staticVars.lado=="izq"||staticVars.lado=="espIzq"){
 				particulasChoqueL.enableEmission = false;
 				nucleoChoqueL.enableEmission = false;
-			}else if(staticVars.lado=="der"){
+			}else if(staticVars.lado=="der"||staticVars.lado=="espDer"){
 				particulasChoqueR.enableEmission = false;
 				nucleoChoqueR.enableEmission = false;
 
@@ -443,7 +442,7 @@ public class CarControl : MonoBehaviour {
 				
 			}
 			// Shake strength grows with tipoChoque from 1 to 6. A crash during an active shake
-			// gets no new shake.
+			// gets no new shake; a type 6 crash still turns into type 7.
 			if(!cameraShake.Shaking){
 			switch(staticVars.tipoChoque){
 				case 1: 
@@ -467,6 +466,8 @@ public class CarControl : MonoBehaviour {
 					staticVars.tipoChoque=7;
 					break;
 				}
+			}else if(staticVars.tipoChoque==6){
+				staticVars.tipoChoque=7;
 			}
 
 			velActual = staticVars.velocidadAuto;

@@ -88,6 +88,11 @@ public class JobTests : Carrera
 		Assert.Equal(3f, escena.policia.transform.position.z - auto.z, 1);
 		Hasta(() => !escena.camara.Shaking, 1f);
 		Assert.Equal(0f, (escena.camara.transform.position - camara).magnitude, 3);
+		escena.Aplicar(new[] { "hit", "2", "espIzq", "20", "-3", "6" });
+		Frames(1);
+		Assert.True(escena.policia.particulasChoqueL.enableEmission);
+		Hasta(() => !staticVars.enChoque, 1f);
+		Assert.False(escena.policia.particulasChoqueL.enableEmission);
 	}
 
 	[Fact]

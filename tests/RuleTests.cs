@@ -87,6 +87,15 @@ public class RuleTests : Carrera
 		Frames(60);
 		Assert.Equal(25f, escena.policia.velActual);
 		Assert.Equal(z, escena.policia.transform.position.z, 3);
+
+		// A type 6 crash while an earlier crash still shakes the camera.
+		Nivel(1);
+		Frames(60);
+		escena.Aplicar(new[] { "hit", "1", "der", "25", "1", "6" });
+		Frames(1);
+		escena.Aplicar(new[] { "hit", "6", "izq", "25", "2", "6" });
+		Frames(1);
+		Assert.Equal(7, staticVars.tipoChoque);
 	}
 
 	[Fact]
