@@ -255,7 +255,7 @@ public class siguePath : MonoBehaviour
 		else{
 			// Random.Range with int arguments excludes the maximum, so tipoAngulo is 0 or 1 and
 			// the tilt is +8 or -8 degrees.
-			int tipoAngulo=(int)Mathf.Floor(Random.Range(0,2));
+			int tipoAngulo=Random.Range(0,2);
 			float angulo=8;
 			if(tipoAngulo==1){
 				angulo*=-1f;
@@ -310,7 +310,7 @@ public class siguePath : MonoBehaviour
 			carril=2;
 		}
 		else{
-			carril=(int)Mathf.Floor(Random.Range(0,4));
+			carril=Random.Range(0,4);
 		}
 		carroseriaPivote.localPosition=new Vector3(carriles[carril],carroseriaPivote.localPosition.y,carroseriaPivote.localPosition.z);
 		muerto=false;
@@ -623,7 +623,7 @@ public class siguePath : MonoBehaviour
 				if(buscaAuto!=-1){
 					// The side to try first is random. The other side is only tried if the first
 					// is blocked, and lanes 0 and 3 are the edges.
-					int tipoLado=(int)Mathf.Floor(Random.Range(0,2));
+					int tipoLado=Random.Range(0,2);
 					int lado=-1;
 					string ladoString=string.Empty;
 					if(tipoLado==0){
