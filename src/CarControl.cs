@@ -156,7 +156,6 @@ public class CarControl : MonoBehaviour {
 			staticVars.porcentajeActual += 0.000015f/factorPista *staticVars.deltaTime *60f/1.3f ;
 			staticVars.velVector.x=0;
 			staticVars.velVector.y=0;
-			staticVars.velVector.y=0;
 			enChoqueBorde=false;
 			staticVars.enChoque=false;
 			// Switches off the sparks that Update turned on for the side of the crash.
@@ -267,7 +266,7 @@ public class CarControl : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Controlas the camara.
+	/// Controla la camara.
 	/// </summary>
 	/// <param name="tipo">0: Se inicia la animacion del helicoptero y la camara vuelve a su posicion</param>
 	/// <param name="tipo">1: Pone la camara tras el vehiculo</param>
