@@ -3,7 +3,7 @@ using pumpkin.display;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules, branches and error paths that the jobs rest on.</summary>
+/// <summary>The rules, branches and error paths that the game rests on.</summary>
 public class RuleTests : Carrera
 {
 	float Acelera(float desde)

@@ -3,8 +3,8 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job, through the scene that the start program builds.</summary>
-public class JobTests : Carrera
+/// <summary>What the game does, one test each, through the scene that the start program builds.</summary>
+public class GameTests : Carrera
 {
 	[Theory]
 	[InlineData(1)]
